@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Silverlight_renroto.Core.Services
+{
+    public interface ILicensesManager
+    {
+        Task<MediaLicense[]> CheckLicense(Guid videoId);
+        
+        MediaLicense[] GetLicenses(Guid videoId);
+        void LoadLicenses(IEnumerable<Guid> ids);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Silverlight_renroto.Core.Messaging
+{
+    public class TooMuchDevicesMessage
+    {
+        public TooMuchDevicesMessage(string resourceName)
+        {
+            ResourceName = resourceName;
+        }
+        public string ResourceName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Silverlight_renroto.Core.Messaging
+{
+    public class VideoStoreChanged
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Silverlight_renroto.Core.Model.Api
+{
+    [DataContract]
+    public class VideoLinksResponse
+    {
+        [DataMember(Name = "links")]
+        public VideoLink[] Videos { get; set; }
+    }
+}

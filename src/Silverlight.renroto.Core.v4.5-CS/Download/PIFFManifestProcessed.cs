@@ -1,0 +1,13 @@
+using Microsoft.MediaPlatform.EnhancedMovies.Cache;
+
+
+namespace Silverlight_renroto.Core.Download
+{
+    public class PIFFManifestProcessed
+    {
+        public PIFFAssetManager Manager {
+            get;
+            set;
+        }
+    }
+}

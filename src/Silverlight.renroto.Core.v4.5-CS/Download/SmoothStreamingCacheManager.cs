@@ -1,0 +1,48 @@
+using Microsoft.MediaPlatform.EnhancedMovies.Cache;
+using NExtensions.InversionOfControl;
+
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Silverlight_renroto.Core.Download
+{
+    public class SmoothStreamingCacheManager
+    {
+        private static Dictionary<string, PIFFAssetManager> cacheManager = new Dictionary<string, PIFFAssetManager>();
+
+        public static async Task<PIFFAssetManager> GetAssetManagerAsync(AssetInfo assetInfo) {
+            if (!cacheManager.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
+                await System.Windows.Deployment.Current.Dispatcher.InvokeAsync(() => {
+                    manager = new PIFFAssetManager(assetInfo, System.Windows.Deployment.Current.Dispatcher);
+                    cacheManager[assetInfo.TitleFolder] = manager;
+                    manager.ManifestProcessed += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFManifestProcessed { Manager = manager });
+                    manager.DownloadProgress += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFAssetManagerProgress { Manager = manager, Progress = args });
+                });
+            }
+
+            return manager;
+        }
+
+        public static PIFFAssetManager GetAssetManager(AssetInfo assetInfo) {
+            if (cacheManager.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
+                return manager;
+            }
+            manager = new PIFFAssetManager(assetInfo, null);
+            cacheManager[assetInfo.TitleFolder] = manager;
+            manager.ManifestProcessed += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFManifestProcessed { Manager = manager });
+            manager.DownloadProgress += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFAssetManagerProgress { Manager = manager, Progress = args });
+            return manager;
+        }
+
+        internal static void Unregister(AssetInfo assetInfo) {
+            if (assetInfo == null) {
+                return;
+            }
+
+            if (cacheManager.ContainsKey(assetInfo.TitleFolder)) {
+                cacheManager.Remove(assetInfo.TitleFolder);
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Silverlight_renroto.Core.Model
+{
+    public enum DownloadState
+    {
+        None,
+        NotStarted,
+        Paused,
+        Transferring,
+        Completed,
+        FileError,
+        ConnectionError
+    }
+}

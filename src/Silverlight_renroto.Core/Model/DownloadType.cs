@@ -1,0 +1,9 @@
+namespace Silverlight_renroto.Core.Model
+{
+    public enum DownloadType
+    {
+        File,
+        Movie,
+        SmoothStreaming,
+    }
+}

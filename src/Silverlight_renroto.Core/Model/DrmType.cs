@@ -1,0 +1,8 @@
+namespace Silverlight_renroto.Core.Model
+{
+    public enum DrmType
+    {
+        Download = 0,
+        Streaming
+    }
+}

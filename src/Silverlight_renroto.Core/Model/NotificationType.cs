@@ -1,0 +1,9 @@
+namespace Silverlight_renroto.Core.Model
+{
+    public enum NotificationType
+    {
+        DownloadStarted,
+        VideoReadyToPlay,
+        DownloadCompleted,
+    }
+}

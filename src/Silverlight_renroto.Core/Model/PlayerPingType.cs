@@ -1,0 +1,11 @@
+namespace Silverlight_renroto.Core.Model
+{
+    public enum PlayerPingType
+    {
+        Play,
+        Pause,
+        Resume,
+        Stop,
+        Seek 
+    }
+}
