@@ -2,7 +2,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-using SerializationExtensions = NExtensions.Serialization.SerializationExtensions;
 
 namespace Silverlight_renroto.Core.Model
 {

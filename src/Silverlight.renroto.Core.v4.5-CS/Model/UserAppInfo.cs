@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using IUtlLoggingService = NExtensions.Logging.IUtlLoggingService;
-using ITechnicalLogger = NExtensions.Logging.ITechnicalLogger;
-using BaseResponse = Silverlight_renroto.Core.Model.Api.BaseResponse;
 using UserResponse = Silverlight_renroto.Core.Model.Api.UserResponse;
 namespace Silverlight_renroto.Core.Model
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using MMPEM.Cache;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Globalization;

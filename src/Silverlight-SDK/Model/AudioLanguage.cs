@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Silverlight_renroto.Core.Model
+{
+    [DataContract]
+    public class AudioLanguage
+    {
+    }
+}
