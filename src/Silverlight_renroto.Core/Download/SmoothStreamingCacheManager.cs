@@ -9,13 +9,13 @@ namespace Silverlight_renroto.Core.Download
 {
     public class SmoothStreamingCacheManager
     {
-        private static Dictionary<string, PIFFAssetManager> cacheManager = new Dictionary<string, PIFFAssetManager>();
+        private static Dictionary<string, PIFFAssetManager> assetManagers = new Dictionary<string, PIFFAssetManager>();
 
         public static async Task<PIFFAssetManager> GetAssetManagerAsync(AssetInfo assetInfo) {
-            if (!cacheManager.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
+            if (!assetManagers.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
                 await System.Windows.Deployment.Current.Dispatcher.InvokeAsync(() => {
                     manager = new PIFFAssetManager(assetInfo, System.Windows.Deployment.Current.Dispatcher);
-                    cacheManager[assetInfo.TitleFolder] = manager;
+                    assetManagers[assetInfo.TitleFolder] = manager;
                     manager.ManifestProcessed += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFManifestProcessed { Manager = manager });
                     manager.DownloadProgress += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFAssetManagerProgress { Manager = manager, Progress = args });
                 });
@@ -25,11 +25,11 @@ namespace Silverlight_renroto.Core.Download
         }
 
         public static PIFFAssetManager GetAssetManager(AssetInfo assetInfo) {
-            if (cacheManager.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
+            if (assetManagers.TryGetValue(assetInfo.TitleFolder, out PIFFAssetManager manager)) {
                 return manager;
             }
             manager = new PIFFAssetManager(assetInfo, null);
-            cacheManager[assetInfo.TitleFolder] = manager;
+            assetManagers[assetInfo.TitleFolder] = manager;
             manager.ManifestProcessed += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFManifestProcessed { Manager = manager });
             manager.DownloadProgress += (sender, args) => IoC.Get<GalaSoft.MvvmLight.Messaging.IMessenger>().Send(new PIFFAssetManagerProgress { Manager = manager, Progress = args });
             return manager;
@@ -40,8 +40,8 @@ namespace Silverlight_renroto.Core.Download
                 return;
             }
 
-            if (cacheManager.ContainsKey(assetInfo.TitleFolder)) {
-                cacheManager.Remove(assetInfo.TitleFolder);
+            if (assetManagers.ContainsKey(assetInfo.TitleFolder)) {
+                assetManagers.Remove(assetInfo.TitleFolder);
             }
         }
     }

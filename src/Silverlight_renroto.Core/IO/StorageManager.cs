@@ -66,13 +66,13 @@ namespace Silverlight_renroto.Core.IO
             try {
                 var di = new DirectoryInfo(dir);
                 var directories = di.EnumerateDirectories().ToArray();
-                foreach (var item2 in directories) {
-                    CleanUpAndDeleteDirectory(item2.FullName);
+                foreach (var directory in directories) {
+                    CleanUpAndDeleteDirectory(directory.FullName);
                 }
 
                 var files = di.EnumerateFiles().ToArray();
-                foreach (var item2 in files) {
-                    System.IO.File.Delete(IoPath.Combine(dir, item2.Name));
+                foreach (var file in files) {
+                    System.IO.File.Delete(IoPath.Combine(dir, file.Name));
                 }
                 Directory.Delete(dir);
             }

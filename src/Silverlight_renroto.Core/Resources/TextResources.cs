@@ -35,7 +35,7 @@ namespace Silverlight_renroto.Core.Resources
             }
         }
 
-        public static string Lang => lang ?? (lang = SetCurrentLang());
+        public static string Lang => lang ?? (lang = GetCurrentLang());
 
         public Dictionary<string, string> Resources {
             get;
@@ -79,7 +79,7 @@ namespace Silverlight_renroto.Core.Resources
             }
         }
 
-        static string SetCurrentLang() {
+        static string GetCurrentLang() {
             var language = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
             if (!allowedLangValues.Contains(language)) {
                 // set default language
