@@ -260,11 +260,9 @@ namespace Silverlight_renroto.Core.Helpers
 
         private void OnLocalizedResourcesChangedMessage(LocalizedResourcesChangedMessage msg)
         {
-            var resources = TextResources;
-
             foreach (var resource in msg.LocalizedResources)
             {
-                resources.Resources[resource.Key] = resource.Value;
+                TextResources.Resources[resource.Key] = resource.Value;
             }
             RaisePropertyChanged(()=> TextResources);
         }

@@ -65,7 +65,6 @@ namespace Silverlight_renroto.Core.Resources
                 var jsonSerializer = JsonSerializer.Create(new JsonSerializerSettings {
                     Error = (sender, args) => {
                         args.ErrorContext.Handled = true;
-                        return;
                     }
                 });
 
